@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class PushNotificationManager : MonoBehaviour {
+
+    public static bool gotFreeCoins;
+    void Start() {
+       
+		gotFreeCoins = false;
+
+       extraMessage = null;
+
+        
+		  // Reset before Init, so a discount stored by the handler is not wiped.
+		  PlayerPrefs.SetInt("FreeCoin", 0);
+
+        OneSignal.Init("YOUR_ONESIGNAL_APP_ID", "YOUR_GOOGLE_PROJECT_NUMBER", HandleNotification);
+        
+    }
+
+    static string extraMessage = null;
+
+        
+    private static void HandleNotification(string message, System.Collections.Generic.Dictionary<string, object> additionalData, bool isActive)
+    {
+
+        print("GameControllerExample:HandleNotification");
+        print(message);
+
+        SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("Notification", "Receieved", isActive.ToString());
+
+        // Only notifications that opened the app grant coins.
+        if (!isActive) {
+            if (additionalData != null)
+            {
+			    if (additionalData.ContainsKey("discount")) {
+				    extraMessage = (string)additionalData["discount"];
+				    // Throws unless the value is a numeric string.
+				    int temp = int.Parse((string)additionalData["discount"]);
+				    PlayerPrefs.SetInt("FreeCoin", temp);
+			    } else if (additionalData.ContainsKey("actionSelected")) {
+                    extraMessage = "Pressed ButtonId: " + additionalData["actionSelected"];
+                }
+
+            }
+        }
+
+    }
+}
