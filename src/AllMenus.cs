@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class AllMenus : SingeltonBase<AllMenus>
+{
+	// The gameplay HUD, shown when a level starts.
+	public GameObject gameplayui;
+}

@@ -1,0 +1,4 @@
+public class GameManager : SingeltonBase<GameManager>
+{
+	public bool isGamePlay = false;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LevelsContainer : MonoBehaviour
+{
+	public Level[] levels;
+}
