@@ -54,10 +54,10 @@ public class AdsManager : SingeltonBase<AdsManager>
 	public void ShowFullScreenAd(){
 		if(!UserData.isAdsRemoved){
 			
-			// On the call where counter equals VideoAdsFrequency and a video is ready, the video
-			// replaces the interstitial and counting restarts from 0.
+			// From the call where counter reaches VideoAdsFrequency, the first one with a video ready
+			// shows the video instead of the interstitial, and counting restarts from 0.
 			counter++;
-			if(counter == GameConstants.VideoAdsFrequency && UnityAdsHelper.IsReady(MetaData.UNITY_VIDEO_AD_ZONE))
+			if(counter >= GameConstants.VideoAdsFrequency && UnityAdsHelper.IsReady(MetaData.UNITY_VIDEO_AD_ZONE))
 			{
 				counter=0;
 				UnityAdsHelper.ShowAd(MetaData.UNITY_VIDEO_AD_ZONE);

@@ -33,10 +33,10 @@ public class PushNotificationManager : MonoBehaviour {
             if (additionalData != null)
             {
 			    if (additionalData.ContainsKey("discount")) {
-				    extraMessage = (string)additionalData["discount"];
-				    // Throws unless the value is a numeric string.
-				    int temp = int.Parse((string)additionalData["discount"]);
-				    PlayerPrefs.SetInt("FreeCoin", temp);
+				    extraMessage = System.Convert.ToString(additionalData["discount"]);
+				    // A value that is not a whole number grants nothing.
+				    int temp;
+				    if (int.TryParse(extraMessage, out temp)) PlayerPrefs.SetInt("FreeCoin", temp);
 			    } else if (additionalData.ContainsKey("actionSelected")) {
                     extraMessage = "Pressed ButtonId: " + additionalData["actionSelected"];
                 }

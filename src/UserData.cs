@@ -95,9 +95,16 @@ public class UserData : SingeltonBase<UserData> {
         if (File.Exists(Application.persistentDataPath + GameConstants.fileName))
         {
             FileStream file = File.Open(Application.persistentDataPath + GameConstants.fileName, FileMode.Open);
-            Savedata data = ReadSavedata(file);
-            // null means a version mismatch. The defaults stay and SaveData below overwrites the
-            // file with them.
+            Savedata data = null;
+            try
+            {
+                data = ReadSavedata(file);
+            }
+            catch (EndOfStreamException)
+            {
+            }
+            // null means a version mismatch or a truncated file. The defaults stay and SaveData
+            // below overwrites the file with them.
             if (data != null)
             {
                 highScore = data.highScore;

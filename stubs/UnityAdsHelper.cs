@@ -4,7 +4,7 @@ using UnityEngine;
 
 public static class UnityAdsHelper
 {
-    static bool initialized;
+    public static bool initialized;
 
     public static void Initialize() { initialized = true; Debug.Log("UnityAds: Initialize"); }
     public static bool IsReady(string zone) { return initialized; }

@@ -29,6 +29,21 @@ public class AdsTests
     }
 
     [Fact]
+    public void VideoMissedOnTheNthAdIsShownOnceOneIsReady()
+    {
+        StringWriter output = TestScene.Load();
+        UnityAdsHelper.initialized = false;
+        for (int i = 0; i < GameConstants.VideoAdsFrequency; i++)
+        {
+            AdsManager.Instance.ShowFullScreenAd();
+        }
+        UnityAdsHelper.initialized = true;
+
+        AdsManager.Instance.ShowFullScreenAd();
+        Assert.Equal(1, Count(output, "UnityAds: shows the video"));
+    }
+
+    [Fact]
     public void BannerIsShownAndHidden()
     {
         StringWriter output = TestScene.Load();

@@ -48,4 +48,15 @@ public class UserDataTests
         Assert.Equal(500, BitConverter.ToInt32(saved, 8));
         Assert.Equal(48, saved.Length);
     }
+
+    [Fact]
+    public void TruncatedFileIsRewrittenWithTheDefaults()
+    {
+        TestScene.Load();
+        string path = Application.persistentDataPath + GameConstants.fileName;
+        File.WriteAllBytes(path, new byte[] { 1, 0, 0, 0, 7 });
+        UserData.Instance.gameObject.SendMessage("Awake");
+
+        Assert.Equal(48, File.ReadAllBytes(path).Length);
+    }
 }
