@@ -13,7 +13,7 @@ public class PushNotificationManager : MonoBehaviour {
 		  // Reset before Init, so a discount stored by the handler is not wiped.
 		  PlayerPrefs.SetInt("FreeCoin", 0);
 
-        OneSignal.Init("YOUR_ONESIGNAL_APP_ID", "YOUR_GOOGLE_PROJECT_NUMBER", HandleNotification);
+        OneSignal.Init(MetaData.ONE_SIGNAL_APP_ID, MetaData.GOOGLE_PROJECT_NUMBER, HandleNotification);
         
     }
 
