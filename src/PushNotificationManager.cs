@@ -35,8 +35,8 @@ public class PushNotificationManager : MonoBehaviour {
 			    if (additionalData.ContainsKey("discount")) {
 				    extraMessage = System.Convert.ToString(additionalData["discount"]);
 				    // A value that is not a whole number grants nothing.
-				    int temp;
-				    if (int.TryParse(extraMessage, out temp)) PlayerPrefs.SetInt("FreeCoin", temp);
+				    int freeCoins;
+				    if (int.TryParse(extraMessage, out freeCoins)) PlayerPrefs.SetInt("FreeCoin", freeCoins);
 			    } else if (additionalData.ContainsKey("actionSelected")) {
                     extraMessage = "Pressed ButtonId: " + additionalData["actionSelected"];
                 }
